@@ -64,6 +64,14 @@ namespace ProcessMonitor.Models
         }
     }
 
+    public enum LogType
+    {
+        Info,
+        Success,
+        Warning,
+        Error
+    }
+
     public class LogEntry
     {
         private DateTime _timestamp;
