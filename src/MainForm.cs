@@ -1767,17 +1767,17 @@ namespace ProcessMonitor
         // 언어 변경 버튼 클릭
         private void BtnKorean_Click(object sender, EventArgs e)
         {
-            ChangeLanguage("KR");
+            ChangeLanguage("ko-KR");
         }
         
         private void BtnEnglish_Click(object sender, EventArgs e)
         {
-            ChangeLanguage("US");
+            ChangeLanguage("en-US");
         }
         
         private void BtnJapanese_Click(object sender, EventArgs e)
         {
-            ChangeLanguage("JP");
+            ChangeLanguage("ja-JP");
         }
         
         // 언어 변경 처리
@@ -1811,10 +1811,10 @@ namespace ProcessMonitor
             
             // 데이터 그리드 컬럼
             colName.HeaderText = langManager.GetString("name_column");
-            colStatus.HeaderText = langManager.GetString("process_name_column");
+            colStatus.HeaderText = langManager.GetString("status_column");
             colRunTime.HeaderText = langManager.GetString("runtime_column");
             colCpuUsage.HeaderText = langManager.GetString("cpu_column");
-            colExecutablePath.HeaderText = langManager.GetString("working_directory_column");
+            colExecutablePath.HeaderText = langManager.GetString("executable_path_column");
             colAutoRestart.HeaderText = langManager.GetString("AutoRestart");
             colAction.HeaderText = langManager.GetString("action_column");
             

@@ -1,41 +1,64 @@
-using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
-using ProcessMonitor;
 using ProcessMonitor.Models;
+using ProcessMonitor.Services;
 using Xunit;
 
 namespace ProcessMonitor.Tests
 {
-    public class MainFormTests : IDisposable
+    public class MainFormTests : FormTest
     {
-        private readonly MainForm form;
-
-        public MainFormTests()
-        {
-            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MonitorConfig.xml"));
-            form = new MainForm();
-            form.Show();
-            Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            form.Dispose();
-        }
-
-        private T Field<T>(string name)
-        {
-            return (T)typeof(MainForm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-        }
-
         [Fact]
         public void StartListsTheDefaultEntriesAndLogsTheStart()
         {
             var grid = Field<DataGridView>("dataGridViewServers");
             Assert.Equal(12, grid.Rows.Count);
             Assert.Equal("DBServer", ((ServerProcess)grid.Rows[0].DataBoundItem).Name);
-            Assert.Contains(ProcessMonitor.Services.LanguageManager.Instance.GetString("application_started"), Field<RichTextBox>("rtbLogs").Text);
+            Assert.Contains(Text("application_started"), Log);
+        }
+
+        private List<string> WindowTexts()
+        {
+            var texts = new List<string>();
+            var controls = new List<Control> { form };
+            for (int i = 0; i < controls.Count; i++)
+            {
+                texts.Add(controls[i].Text);
+                controls.AddRange(controls[i].Controls.Cast<Control>());
+            }
+            var grid = Field<DataGridView>("dataGridViewServers");
+            texts.AddRange(grid.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText));
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                texts.Add((string)row.Cells["colStatus"].Value);
+                texts.Add((string)row.Cells["colAction"].FormattedValue);
+            }
+            foreach (var menu in new[] { "contextMenuServers", "contextMenuLogs" })
+                texts.AddRange(Field<ContextMenuStrip>(menu).Items.Cast<ToolStripItem>().Select(item => item.Text));
+            foreach (var button in new[] { "btnKorean", "btnEnglish", "btnJapanese" })
+                texts.Add(Field<ToolTip>("toolTip").GetToolTip(Field<Button>(button)));
+            return texts;
+        }
+
+        [Fact]
+        public void LanguageButtonsRelabelTheWindowAndTheChoiceComesBack()
+        {
+            var titles = new List<string>();
+            foreach (var button in new[] { "btnKorean", "btnJapanese", "btnEnglish" })
+            {
+                Click(button);
+                titles.Add(form.Text);
+                Assert.DoesNotContain(WindowTexts(), text => text.Contains("_") || text == "AutoRestart");
+            }
+            Assert.Equal(3, titles.Distinct().Count());
+            Assert.Contains("<Language>en-US</Language>", File.ReadAllText(ConfigPath));
+
+            LanguageManager.Instance.CurrentLanguage = "ko-KR";
+            form.Close();
+            form = ShowMainForm();
+            Assert.Equal(titles[2], form.Text);
         }
     }
 }
