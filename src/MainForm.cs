@@ -2316,7 +2316,7 @@ namespace ProcessMonitor
             // 
             // colCpuUsage
             // 
-            this.colCpuUsage.DataPropertyName = "CpuUsage";
+            this.colCpuUsage.DataPropertyName = "CpuUsageDisplay";
             this.colCpuUsage.FillWeight = 12F;
             this.colCpuUsage.HeaderText = "cpu_column";
             this.colCpuUsage.MinimumWidth = 6;

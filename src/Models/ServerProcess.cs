@@ -44,6 +44,19 @@ namespace ProcessMonitor.Models
             }
         }
         
+        public string RunTime
+        {
+            get
+            {
+                // A stopped program, or one with no recorded start, shows "-".
+                if (!IsRunning || !LastStartTime.HasValue)
+                    return "-";
+
+                // Whole seconds since the start, for example "00:03:07", or "1.02:03:04" past a day.
+                return TimeSpan.FromSeconds(Math.Floor((DateTime.Now - LastStartTime.Value).TotalSeconds)).ToString();
+            }
+        }
+
         public string MemoryUsageDisplay 
         {
             get 

@@ -61,6 +61,24 @@ namespace ProcessMonitor.Tests
             Application.DoEvents();
         }
 
+        protected DataGridView Grid
+        {
+            get { return Field<DataGridView>("dataGridViewServers"); }
+        }
+
+        /// <summary>Raises the grid's CellClick as a click on that cell does.</summary>
+        protected void ClickCell(int row, string column)
+        {
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Grid, new object[] { new DataGridViewCellEventArgs(Grid.Columns[column].Index, row) });
+            Application.DoEvents();
+        }
+
+        protected string Cell(int row, string column)
+        {
+            return Grid.Rows[row].Cells[column].FormattedValue as string;
+        }
+
         protected string Log
         {
             get { return Field<RichTextBox>("rtbLogs").Text; }

@@ -60,5 +60,19 @@ namespace ProcessMonitor.Tests
             form = ShowMainForm();
             Assert.Equal(titles[2], form.Text);
         }
+
+        [Fact]
+        public void GridShowsRunTimeAndCpuOfAStartedRowAndDashesOnceKilled()
+        {
+            ClickCell(1, "colAction");
+            WaitFor(() => Cell(1, "colRunTime") != "-");
+            var runTime = Cell(1, "colRunTime");
+            WaitFor(() => string.CompareOrdinal(Cell(1, "colRunTime"), runTime) > 0);
+            Assert.EndsWith("%", Cell(1, "colCpuUsage"));
+
+            ClickCell(1, "colAction");
+            WaitFor(() => Cell(1, "colRunTime") == "-");
+            Assert.Equal("-", Cell(1, "colCpuUsage"));
+        }
     }
 }
