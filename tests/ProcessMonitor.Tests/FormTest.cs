@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using ProcessMonitor.Models;
 using ProcessMonitor.Services;
 using Xunit;
 
@@ -30,8 +31,9 @@ namespace ProcessMonitor.Tests
 
         public void Dispose()
         {
-            using (WhenShown(dialog => dialog.DialogResult = DialogResult.No))
-                form.Close();
+            if (!form.IsDisposed)
+                using (WhenShown(dialog => dialog.DialogResult = DialogResult.No))
+                    form.Close();
             foreach (var entry in new ConfigurationService().GetDefaultConfiguration().ServerProcesses)
                 foreach (var process in Process.GetProcessesByName(entry.ProcessName))
                     process.Kill();
@@ -47,7 +49,10 @@ namespace ProcessMonitor.Tests
 
         protected static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            var type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         protected T Field<T>(string name)
@@ -55,9 +60,25 @@ namespace ProcessMonitor.Tests
             return Field<T>(form, name);
         }
 
+        protected MonitorConfiguration Config
+        {
+            get { return Field<MonitorConfiguration>("config"); }
+        }
+
+        protected ServerProcess Entry(string name)
+        {
+            return Config.ServerProcesses.Single(entry => entry.Name == name);
+        }
+
         protected void Click(string button)
         {
             Field<Button>(button).PerformClick();
+            Application.DoEvents();
+        }
+
+        protected void ClickMenu(string item)
+        {
+            Field<ToolStripMenuItem>(item).PerformClick();
             Application.DoEvents();
         }
 
@@ -106,6 +127,20 @@ namespace ProcessMonitor.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>The text of a message box that WhenShown met.</summary>
+        protected static string MessageOf(Form messageBox)
+        {
+            return Field<string>(messageBox, "msgbox_text");
+        }
+
+        /// <summary>Answers a file dialog as typing a path into its name box and pressing Open or Save does.</summary>
+        protected static void ChooseFile(Form dialog, string path)
+        {
+            var fileDialog = Field<FileDialog>(dialog, "owner");
+            Field<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+            Field<Button>(fileDialog, "openSaveButton").PerformClick();
         }
 
         /// <summary>Lets the window run until the condition holds, at most 20 s.</summary>
