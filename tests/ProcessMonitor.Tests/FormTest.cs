@@ -36,7 +36,10 @@ namespace ProcessMonitor.Tests
                     form.Close();
             foreach (var entry in new ConfigurationService().GetDefaultConfiguration().ServerProcesses)
                 foreach (var process in Process.GetProcessesByName(entry.ProcessName))
+                {
                     process.Kill();
+                    process.WaitForExit();
+                }
         }
 
         protected static MainForm ShowMainForm()
