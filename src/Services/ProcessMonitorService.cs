@@ -14,6 +14,7 @@ namespace ProcessMonitor.Services
         private readonly System.Timers.Timer _checkTimer;
         private bool _isMonitoring;
         private readonly object _lock = new object();
+        private readonly object _checkLock = new object();
 
         public event EventHandler<LogEntryEventArgs> LogEntryAdded;
         public event EventHandler<ServerProcessEventArgs> ProcessStatusChanged;
@@ -64,18 +65,31 @@ namespace ProcessMonitor.Services
             CheckAllProcesses();
         }
 
+        /// <summary>
+        /// A pass that begins while another is still running (an admin wait, say) is skipped, so two
+        /// passes never both see a process stopped and start it twice. Skipping does not wait, so a
+        /// pass that waits for the UI thread cannot deadlock with one on it.
+        /// </summary>
         public void CheckAllProcesses()
         {
-            foreach (var process in _processes)
+            if (!Monitor.TryEnter(_checkLock)) return;
+            try
             {
-                try
+                foreach (var process in _processes)
                 {
-                    CheckProcess(process);
+                    try
+                    {
+                        CheckProcess(process);
+                    }
+                    catch (Exception ex)
+                    {
+                        AddLogEntry(LanguageManager.Instance.GetString(Localization.j.줓죋(), process.Name, ex.Message), Models.LogType.Error, process.Name);
+                    }
                 }
-                catch (Exception ex)
-                {
-                    AddLogEntry(LanguageManager.Instance.GetString(Localization.j.줓죋(), process.Name, ex.Message), Models.LogType.Error, process.Name);
-                }
+            }
+            finally
+            {
+                Monitor.Exit(_checkLock);
             }
         }
 
@@ -124,6 +138,7 @@ namespace ProcessMonitor.Services
                         }
                         catch { /* ignored */ }
                     }
+                    foreach (var proc in processes) proc.Dispose();
 
                     if (pathMismatch && !string.IsNullOrEmpty(actualPath))
                     {
@@ -419,11 +434,20 @@ namespace ProcessMonitor.Services
                 var processes = Process.GetProcessesByName(serverProcess.ProcessName);
                 foreach (var proc in processes)
                 {
-                    proc.Kill();
-                    // Waits at most 5 seconds per process and does not check whether it exited in
-                    // time.
-                    proc.WaitForExit(5000);
-                    AddLogEntry(LanguageManager.Instance.GetString(Localization.j.줓죖(), serverProcess.Name, proc.Id), Models.LogType.Info, serverProcess.Name);
+                    // An instance that has already exited or refuses the kill is reported, and the
+                    // loop goes on to the others.
+                    try
+                    {
+                        proc.Kill();
+                        // Waits at most 5 seconds per process and does not check whether it exited in
+                        // time.
+                        proc.WaitForExit(5000);
+                        AddLogEntry(LanguageManager.Instance.GetString(Localization.j.줓죖(), serverProcess.Name, proc.Id), Models.LogType.Info, serverProcess.Name);
+                    }
+                    catch (Exception ex)
+                    {
+                        AddLogEntry(LanguageManager.Instance.GetString(Localization.j.줓죨(), serverProcess.Name, ex.Message), Models.LogType.Error, serverProcess.Name);
+                    }
                 }
 
                 // Marked stopped right away; if AutoRestart is on and monitoring is active, a
