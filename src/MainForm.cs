@@ -25,6 +25,7 @@ namespace ProcessMonitor
         private Timer mismatchNotificationTimer; // 불일치 알림을 하나로 묶기 위한 타이머
         private List<ProcessPathMismatchEventArgs> pendingMismatches = new List<ProcessPathMismatchEventArgs>(); // 대기 중인 불일치 목록
         private bool isCleaningLogs;
+        private Font runningStatusFont, stoppedStatusFont; // 상태 셀 글꼴 (한 번만 생성)
 
         private IContainer components;
         private Panel panelTop;
@@ -472,8 +473,15 @@ namespace ProcessMonitor
             processBindingSource.ResetBindings(false);
             
             // 설정 즉시 저장
-            configService.SaveConfiguration(config);
-            LogMessage(lm.GetString("config_saved_success"), LogType.Success);
+            try
+            {
+                configService.SaveConfiguration(config);
+                LogMessage(lm.GetString("config_saved_success"), LogType.Success);
+            }
+            catch (Exception ex)
+            {
+                LogMessage(lm.GetString("config_save_failed", ex.Message), LogType.Error);
+            }
             
             // 대기 목록 초기화
             pendingMismatches.Clear();
@@ -559,10 +567,9 @@ namespace ProcessMonitor
             // 1000줄을 넘으면 앞의 100줄 제거
             if (rtbLogs.Lines.Length > 1000)
             {
-                string[] lines = rtbLogs.Lines;
-                string[] trimmedLines = new string[lines.Length - 100];
-                Array.Copy(lines, 100, trimmedLines, 0, trimmedLines.Length);
-                rtbLogs.Lines = trimmedLines;
+                // The lines are cut from the box itself, so the remaining lines keep their colours.
+                rtbLogs.Select(0, rtbLogs.GetFirstCharIndexFromLine(100));
+                rtbLogs.SelectedText = string.Empty;
             }
             
             // The file gets the plain formatted line, and only while the save-logs box is checked.
@@ -602,15 +609,15 @@ namespace ProcessMonitor
             {
                 statusCell.Value = lm.GetString("status_running");
                 statusCell.Style.ForeColor = Color.FromArgb(46, 204, 113);
-                // A new Font is created on every call, and this runs for every row every second
-                // from the refresh timer.
-                statusCell.Style.Font = new Font(dataGridViewServers.Font, FontStyle.Bold);
+                // Each font is created once, since this runs for every row every second from the
+                // refresh timer.
+                statusCell.Style.Font = runningStatusFont ?? (runningStatusFont = new Font(dataGridViewServers.Font, FontStyle.Bold));
                 return;
             }
             
             statusCell.Value = lm.GetString("status_stopped");
             statusCell.Style.ForeColor = Color.FromArgb(231, 76, 60);
-            statusCell.Style.Font = new Font(dataGridViewServers.Font, FontStyle.Regular);
+            statusCell.Style.Font = stoppedStatusFont ?? (stoppedStatusFont = new Font(dataGridViewServers.Font, FontStyle.Regular));
         }
 
         // 모든 프로세스의 실행 상태 확인
@@ -797,71 +804,72 @@ namespace ProcessMonitor
                 // query's shape.
                 string queryString = $"SELECT ExecutablePath, Name, CommandLine FROM Win32_Process WHERE ProcessId = {processId}";
                 
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher(queryString);
-                ManagementObjectCollection processes = searcher.Get();
-                
-                LogMessage(string.Format(lm.GetString("wmi_query_result_count"), processes.Count), LogType.Info);
-                
-                foreach (ManagementObject process in processes)
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(queryString))
+                using (ManagementObjectCollection processes = searcher.Get())
                 {
-                    // 실행 경로 불러오기
-                    string executablePath = process["ExecutablePath"] as string;
-                    LogMessage(string.Format(lm.GetString("executable_path"), executablePath), LogType.Info);
-                    
-                    // 실행 경로가 없는 경우 다른 방법 시도
-                    if (string.IsNullOrEmpty(executablePath))
+                    LogMessage(string.Format(lm.GetString("wmi_query_result_count"), processes.Count), LogType.Info);
+                
+                    foreach (ManagementObject process in processes)
                     {
-                        // 커맨드 라인에서 경로 파싱 시도
-                        string commandLine = process["CommandLine"] as string;
-                        LogMessage(string.Format(lm.GetString("command_line"), commandLine), LogType.Info);
-                        
-                        if (!string.IsNullOrEmpty(commandLine))
+                        // 실행 경로 불러오기
+                        string executablePath = process["ExecutablePath"] as string;
+                        LogMessage(string.Format(lm.GetString("executable_path"), executablePath), LogType.Info);
+                    
+                        // 실행 경로가 없는 경우 다른 방법 시도
+                        if (string.IsNullOrEmpty(executablePath))
                         {
-                            // 커맨드 라인에서 exe 경로 추출 시도
-                            if (commandLine.StartsWith("\""))
+                            // 커맨드 라인에서 경로 파싱 시도
+                            string commandLine = process["CommandLine"] as string;
+                            LogMessage(string.Format(lm.GetString("command_line"), commandLine), LogType.Info);
+                        
+                            if (!string.IsNullOrEmpty(commandLine))
                             {
-                                int endIndex = commandLine.IndexOf("\"", 1);
-                                if (endIndex > 0)
+                                // 커맨드 라인에서 exe 경로 추출 시도
+                                if (commandLine.StartsWith("\""))
                                 {
-                                    // A quoted command line takes the text between the first pair
-                                    // of quotes. Example: "C:\p q\s.exe" -x gives C:\p q\s.exe.
-                                    executablePath = commandLine.Substring(1, endIndex - 1);
-                                    LogMessage(string.Format(lm.GetString("executable_path_from_cmdline"), executablePath), LogType.Info);
-                                    return executablePath;
-                                }
-                            }
-                            else
-                            {
-                                // 스페이스가 있을 수 있으므로 첫 번째 스페이스까지만 추출
-                                int spaceIndex = commandLine.IndexOf(" ");
-                                if (spaceIndex > 0)
-                                {
-                                    // An unquoted line is cut at the first space, so an unquoted
-                                    // path containing spaces comes out cut short. Example:
-                                    // C:\s.exe -x gives C:\s.exe.
-                                    executablePath = commandLine.Substring(0, spaceIndex);
-                                    LogMessage(string.Format(lm.GetString("executable_path_from_cmdline"), executablePath), LogType.Info);
-                                    return executablePath;
+                                    int endIndex = commandLine.IndexOf("\"", 1);
+                                    if (endIndex > 0)
+                                    {
+                                        // A quoted command line takes the text between the first pair
+                                        // of quotes. Example: "C:\p q\s.exe" -x gives C:\p q\s.exe.
+                                        executablePath = commandLine.Substring(1, endIndex - 1);
+                                        LogMessage(string.Format(lm.GetString("executable_path_from_cmdline"), executablePath), LogType.Info);
+                                        return executablePath;
+                                    }
                                 }
                                 else
                                 {
-                                    // With no space at all, the whole command line is taken as the
-                                    // path.
-                                    executablePath = commandLine;
-                                    LogMessage(string.Format(lm.GetString("executable_path_from_cmdline"), executablePath), LogType.Info);
-                                    return executablePath;
+                                    // 스페이스가 있을 수 있으므로 첫 번째 스페이스까지만 추출
+                                    int spaceIndex = commandLine.IndexOf(" ");
+                                    if (spaceIndex > 0)
+                                    {
+                                        // An unquoted line is cut at the first space, so an unquoted
+                                        // path containing spaces comes out cut short. Example:
+                                        // C:\s.exe -x gives C:\s.exe.
+                                        executablePath = commandLine.Substring(0, spaceIndex);
+                                        LogMessage(string.Format(lm.GetString("executable_path_from_cmdline"), executablePath), LogType.Info);
+                                        return executablePath;
+                                    }
+                                    else
+                                    {
+                                        // With no space at all, the whole command line is taken as the
+                                        // path.
+                                        executablePath = commandLine;
+                                        LogMessage(string.Format(lm.GetString("executable_path_from_cmdline"), executablePath), LogType.Info);
+                                        return executablePath;
+                                    }
                                 }
                             }
-                        }
                         
-                        // 경로를 얻지 못하면 다음 결과 확인
-                        continue;
-                    }
+                            // 경로를 얻지 못하면 다음 결과 확인
+                            continue;
+                        }
                     
-                    return executablePath ?? string.Empty;
-                }
+                        return executablePath ?? string.Empty;
+                    }
                 
-                LogMessage(lm.GetString("no_wmi_results"), LogType.Warning);
+                    LogMessage(lm.GetString("no_wmi_results"), LogType.Warning);
+                }
             }
             catch (Exception ex)
             {
@@ -897,32 +905,34 @@ namespace ProcessMonitor
             
             try
             {
-                Process tasklist = new Process();
-                tasklist.StartInfo.FileName = "tasklist";
-                tasklist.StartInfo.Arguments = string.Format("/FI \"PID eq {0}\" /FO CSV", processId);
-                tasklist.StartInfo.UseShellExecute = false;
-                tasklist.StartInfo.RedirectStandardOutput = true;
-                tasklist.StartInfo.CreateNoWindow = true;
-                tasklist.Start();
-                
-                // Output is read fully before waiting, because waiting first can block for good
-                // once the redirected pipe buffer fills.
-                string output = tasklist.StandardOutput.ReadToEnd();
-                tasklist.WaitForExit();
-                
-                string[] lines = output.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-                if (lines.Length > 1)
+                using (Process tasklist = new Process())
                 {
-                    // CSV output has a header line first; the first field of the second line is
-                    // the image name in quotes, such as "x.exe".
-                    string[] fields = lines[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                    if (fields.Length != 0)
+                    tasklist.StartInfo.FileName = "tasklist";
+                    tasklist.StartInfo.Arguments = string.Format("/FI \"PID eq {0}\" /FO CSV", processId);
+                    tasklist.StartInfo.UseShellExecute = false;
+                    tasklist.StartInfo.RedirectStandardOutput = true;
+                    tasklist.StartInfo.CreateNoWindow = true;
+                    tasklist.Start();
+                
+                    // Output is read fully before waiting, because waiting first can block for good
+                    // once the redirected pipe buffer fills.
+                    string output = tasklist.StandardOutput.ReadToEnd();
+                    tasklist.WaitForExit();
+                
+                    string[] lines = output.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                    if (lines.Length > 1)
                     {
-                        string exeName = fields[0].Replace("\"", string.Empty);
-                        // tasklist gives only the file name, so the full path has to be found by
-                        // searching known folders, and a same-named file elsewhere can be
-                        // returned.
-                        return GetFullExePath(exeName);
+                        // CSV output has a header line first; the first field of the second line is
+                        // the image name in quotes, such as "x.exe".
+                        string[] fields = lines[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                        if (fields.Length != 0)
+                        {
+                            string exeName = fields[0].Replace("\"", string.Empty);
+                            // tasklist gives only the file name, so the full path has to be found by
+                            // searching known folders, and a same-named file elsewhere can be
+                            // returned.
+                            return GetFullExePath(exeName);
+                        }
                     }
                 }
             }
@@ -944,9 +954,9 @@ namespace ProcessMonitor
             {
                 IntPtr handle = CreateToolhelp32Snapshot(0x00000002, 0); // TH32CS_SNAPPROCESS
                 
-                if (handle == IntPtr.Zero)
+                if (handle == new IntPtr(-1)) // INVALID_HANDLE_VALUE
                 {
-                    LogMessage(string.Format(lm.GetString("win32_snapshot_failed"), GetLastError()), LogType.Error);
+                    LogMessage(string.Format(lm.GetString("win32_snapshot_failed"), Marshal.GetLastWin32Error()), LogType.Error);
                     return string.Empty;
                 }
                 
@@ -1066,9 +1076,10 @@ namespace ProcessMonitor
         // 프로세스 CPU 사용량 가져오기
         private float GetCpuUsageForProcess(string processName)
         {
+            Process[] processes = new Process[0];
             try
             {
-                Process[] processes = Process.GetProcessesByName(processName);
+                processes = Process.GetProcessesByName(processName);
                 if (processes.Length > 0)
                 {
                     // Only the first instance returned is measured when several share the name.
@@ -1130,14 +1141,19 @@ namespace ProcessMonitor
             {
                 return 0.0f;
             }
+            finally
+            {
+                foreach (Process process in processes) process.Dispose();
+            }
         }
 
         // 프로세스 메모리 사용량 가져오기
         private long GetMemoryUsageForProcess(string processName)
         {
+            Process[] processes = new Process[0];
             try
             {
-                Process[] processes = Process.GetProcessesByName(processName);
+                processes = Process.GetProcessesByName(processName);
                 if (processes.Length > 0)
                 {
                     Process process = processes[0];
@@ -1154,6 +1170,10 @@ namespace ProcessMonitor
             catch
             {
                 return 0;
+            }
+            finally
+            {
+                foreach (Process process in processes) process.Dispose();
             }
         }
 

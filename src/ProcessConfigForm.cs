@@ -62,48 +62,52 @@ namespace ProcessMonitor
         /// </summary>
         private void btnBrowseExe_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = LanguageManager.Instance.GetString("FileDialogExeFilter") + "|*.exe|" + LanguageManager.Instance.GetString("FileDialogAllFilter") + "|*.*";
-            dialog.Title = LanguageManager.Instance.GetString("SelectExecutableFile");
-
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                txtExecutablePath.Text = dialog.FileName;
+                dialog.Filter = LanguageManager.Instance.GetString("FileDialogExeFilter") + "|*.exe|" + LanguageManager.Instance.GetString("FileDialogAllFilter") + "|*.*";
+                dialog.Title = LanguageManager.Instance.GetString("SelectExecutableFile");
 
-                // 작업 디렉토리가 비어있으면 exe 파일의 디렉토리로 자동 설정
-                string directory = System.IO.Path.GetDirectoryName(dialog.FileName);
-                // GetDirectoryName returns null for a root path, so the working folder is not
-                // filled in that case.
-                if (!string.IsNullOrEmpty(directory) && string.IsNullOrEmpty(txtWorkingDir.Text))
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    txtWorkingDir.Text = directory;
-                }
+                    txtExecutablePath.Text = dialog.FileName;
 
-                // 프로세스 이름이 비어있으면 파일 이름 설정
-                if (string.IsNullOrEmpty(txtProcessName.Text))
-                {
-                    // Uses the file name without ".exe". For example, "C:\Srv\GameSvr.exe" gives
-                    // "GameSvr".
-                    txtProcessName.Text = System.IO.Path.GetFileNameWithoutExtension(dialog.FileName);
+                    // 작업 디렉토리가 비어있으면 exe 파일의 디렉토리로 자동 설정
+                    string directory = System.IO.Path.GetDirectoryName(dialog.FileName);
+                    // GetDirectoryName returns null for a root path, so the working folder is not
+                    // filled in that case.
+                    if (!string.IsNullOrEmpty(directory) && string.IsNullOrEmpty(txtWorkingDir.Text))
+                    {
+                        txtWorkingDir.Text = directory;
+                    }
+
+                    // 프로세스 이름이 비어있으면 파일 이름 설정
+                    if (string.IsNullOrEmpty(txtProcessName.Text))
+                    {
+                        // Uses the file name without ".exe". For example, "C:\Srv\GameSvr.exe" gives
+                        // "GameSvr".
+                        txtProcessName.Text = System.IO.Path.GetFileNameWithoutExtension(dialog.FileName);
+                    }
                 }
             }
         }
 
         private void btnBrowseDir_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-            dialog.Description = LanguageManager.Instance.GetString("SelectWorkingDirectory");
-
-            // The dialog opens at the current folder only if that folder still exists. Otherwise
-            // it opens at its own default.
-            if (!string.IsNullOrEmpty(txtWorkingDir.Text) && System.IO.Directory.Exists(txtWorkingDir.Text))
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
-                dialog.SelectedPath = txtWorkingDir.Text;
-            }
+                dialog.Description = LanguageManager.Instance.GetString("SelectWorkingDirectory");
 
-            if (dialog.ShowDialog() == DialogResult.OK)
-            {
-                txtWorkingDir.Text = dialog.SelectedPath;
+                // The dialog opens at the current folder only if that folder still exists. Otherwise
+                // it opens at its own default.
+                if (!string.IsNullOrEmpty(txtWorkingDir.Text) && System.IO.Directory.Exists(txtWorkingDir.Text))
+                {
+                    dialog.SelectedPath = txtWorkingDir.Text;
+                }
+
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    txtWorkingDir.Text = dialog.SelectedPath;
+                }
             }
         }
 

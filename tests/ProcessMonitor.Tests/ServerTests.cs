@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -13,9 +14,12 @@ namespace ProcessMonitor.Tests
         public void MonitoringRestartsAStoppedEntryAndReportsAMissingFileOnce()
         {
             foreach (var entry in Config.ServerProcesses)
-                entry.AutoRestart = entry.Name == "LoginSvr" || entry.Name == "Guild_Server";
+                entry.AutoRestart = entry.Name == "DBServer" || entry.Name == "LoginSvr" || entry.Name == "Guild_Server";
+            Entry("DBServer").AdminWaitSeconds = 3;
             Field<NumericUpDown>("numIntervalSeconds").Value = 1;
             Click("btnStartMonitoring");
+            var ticked = DateTime.Now.AddSeconds(2);
+            WaitFor(() => DateTime.Now > ticked);
             Assert.True(Entry("LoginSvr").IsRunning);
 
             Process.GetProcessesByName("LoginSvr").Single().Kill();
@@ -72,7 +76,21 @@ namespace ProcessMonitor.Tests
                 File.Copy(Path.Combine(BaseDir, server), copy, true);
                 Process.Start(copy);
             }
+            Directory.CreateDirectory(ConfigPath);
             form.Close();
+            try
+            {
+                form = ShowMainForm();
+                WaitFor(() => Entry("GameSvr").ExecutablePath == Path.Combine(elsewhere, "GameSvr.exe"));
+            }
+            finally
+            {
+                Directory.Delete(ConfigPath);
+            }
+            Assert.Contains(Text("config_save_failed", ""), Log);
+
+            using (WhenShown(dialog => dialog.DialogResult = DialogResult.No))
+                form.Close();
             form = ShowMainForm();
 
             WaitFor(() => Entry("GameSvr").ExecutablePath == Path.Combine(elsewhere, "GameSvr.exe"));
