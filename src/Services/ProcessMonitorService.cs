@@ -101,7 +101,7 @@ namespace ProcessMonitor.Services
         public event EventHandler<ProcessMonitor.Models.ProcessPathMismatchEventArgs> ProcessPathMismatch;
 
         /// <summary>
-        /// Runs once per configured process on every tick and on StartMonitoring. Order matters:
+        /// Runs once per configured process in each pass (a tick or StartMonitoring). Order matters:
         /// running state is read before any update, a change is logged and reported and the method
         /// returns, and only an unchanged stopped state reaches the retry branch below, so one pass
         /// never starts the same process twice.
