@@ -34,7 +34,7 @@ namespace ProcessMonitor
         private Button btnStopMonitoring;
         private Panel panelMain;
         private SplitContainer splitContainer;
-        private GroupBox grpLogs;
+        private GroupBox grpServers;
         private DataGridView dataGridViewServers;
         private GroupBox grpLogOptions;
         private RichTextBox rtbLogs;
@@ -1826,7 +1826,7 @@ namespace ProcessMonitor
             btnDelete.Text = langManager.GetString("delete_process_button");
             
             // 그룹 박스
-            grpLogs.Text = langManager.GetString("log_group");
+            grpServers.Text = langManager.GetString("server_list_group");
             grpLogOptions.Text = langManager.GetString("log_options_group");
             
             // 데이터 그리드 컬럼
@@ -1909,7 +1909,7 @@ namespace ProcessMonitor
             this.btnStartMonitoring = new Button();
             this.panelMain = new Panel();
             this.splitContainer = new SplitContainer();
-            this.grpLogs = new GroupBox();
+            this.grpServers = new GroupBox();
             this.dataGridViewServers = new DataGridView();
             this.colName = new DataGridViewTextBoxColumn();
             this.colStatus = new DataGridViewTextBoxColumn();
@@ -1939,7 +1939,7 @@ namespace ProcessMonitor
             this.splitContainer.Panel1.SuspendLayout();
             this.splitContainer.Panel2.SuspendLayout();
             this.splitContainer.SuspendLayout();
-            this.grpLogs.SuspendLayout();
+            this.grpServers.SuspendLayout();
             ((ISupportInitialize)this.dataGridViewServers).BeginInit();
             this.contextMenuServers.SuspendLayout();
             this.grpLogOptions.SuspendLayout();
@@ -2230,25 +2230,25 @@ namespace ProcessMonitor
             this.splitContainer.Margin = new Padding(2, 3, 2, 3);
             this.splitContainer.Name = "splitContainer";
             this.splitContainer.Orientation = Orientation.Horizontal;
-            this.splitContainer.Panel1.Controls.Add(this.grpLogs);
+            this.splitContainer.Panel1.Controls.Add(this.grpServers);
             this.splitContainer.Panel2.Controls.Add(this.grpLogOptions);
             this.splitContainer.Size = new Size(948, 537);
             this.splitContainer.SplitterDistance = 250;
             this.splitContainer.SplitterWidth = 3;
             this.splitContainer.TabIndex = 0;
             // 
-            // grpLogs
+            // grpServers
             // 
-            this.grpLogs.Controls.Add(this.dataGridViewServers);
-            this.grpLogs.Dock = DockStyle.Fill;
-            this.grpLogs.Location = new Point(0, 0);
-            this.grpLogs.Margin = new Padding(2, 3, 2, 3);
-            this.grpLogs.Name = "grpLogs";
-            this.grpLogs.Padding = new Padding(2, 3, 2, 3);
-            this.grpLogs.Size = new Size(948, 298);
-            this.grpLogs.TabIndex = 0;
-            this.grpLogs.TabStop = false;
-            this.grpLogs.Text = "Servers";
+            this.grpServers.Controls.Add(this.dataGridViewServers);
+            this.grpServers.Dock = DockStyle.Fill;
+            this.grpServers.Location = new Point(0, 0);
+            this.grpServers.Margin = new Padding(2, 3, 2, 3);
+            this.grpServers.Name = "grpServers";
+            this.grpServers.Padding = new Padding(2, 3, 2, 3);
+            this.grpServers.Size = new Size(948, 298);
+            this.grpServers.TabIndex = 0;
+            this.grpServers.TabStop = false;
+            this.grpServers.Text = "Servers";
             // 
             // dataGridViewServers
             // 
@@ -2491,7 +2491,7 @@ namespace ProcessMonitor
             this.splitContainer.Panel2.ResumeLayout(false);
             ((ISupportInitialize)this.splitContainer).EndInit();
             this.splitContainer.ResumeLayout(false);
-            this.grpLogs.ResumeLayout(false);
+            this.grpServers.ResumeLayout(false);
             ((ISupportInitialize)this.dataGridViewServers).EndInit();
             this.contextMenuServers.ResumeLayout(false);
             this.grpLogOptions.ResumeLayout(false);
