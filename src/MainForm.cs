@@ -105,9 +105,6 @@ namespace ProcessMonitor
         
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern bool CloseHandle(IntPtr hSnapshot);
-        
-        [DllImport("kernel32.dll", SetLastError = true)]
-        private static extern uint GetLastError();
 
         public MainForm()
         {

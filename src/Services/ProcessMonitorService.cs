@@ -296,11 +296,6 @@ namespace ProcessMonitor.Services
             }
         }
 
-        private bool IsProcessRunning(string processName, string expectedPath = null)
-        {
-            return GetMatchingProcess(processName, expectedPath) != null;
-        }
-
         /// <summary>
         /// Validates file and folder before starting so those failures get specific messages. Each
         /// failure path records LastError and reports only when the message differs from the last
