@@ -968,12 +968,11 @@ namespace ProcessMonitor
                     {
                         do
                         {
-                            if ((int)processEntry.th32ProcessID == processId)
+                            if (processEntry.th32ProcessID == processId)
                             {
-                                string exeFile = processEntry.szExeFile;
                                 // The snapshot entry holds only the executable's file name, so it
                                 // is turned into a full path the same way as the tasklist result.
-                                return GetFullExePath(exeFile);
+                                return GetFullExePath(processEntry.szExeFile);
                             }
                         }
                         while (Process32Next(handle, ref processEntry));
@@ -1016,7 +1015,7 @@ namespace ProcessMonitor
                         {
                             try
                             {
-                                string fullPath = System.IO.Path.Combine(dir, exePath);
+                                string fullPath = Path.Combine(dir, exePath);
                                 // Names without .exe get it added. Example: combining notepad with
                                 // C:\Windows gives C:\Windows\notepad.exe.
                                 if (!fullPath.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
@@ -1108,8 +1107,8 @@ namespace ProcessMonitor
                             float cpuUsage = (float)((cpuDifference / elapsedSeconds) * 100 / Environment.ProcessorCount);
                             
                             // 새 값 저장
-                            processCpuUsage[processName].LastUpdateTime = now;
-                            processCpuUsage[processName].LastCpuTime = cpuNow;
+                            info.LastUpdateTime = now;
+                            info.LastCpuTime = cpuNow;
                             
                             // Capped at 100 so timer jitter or a short interval cannot show a
                             // value above full load.
@@ -1118,15 +1117,13 @@ namespace ProcessMonitor
                     }
                     
                     // 처음 측정하는 경우
-                    CpuUsageInfo usageInfo = new CpuUsageInfo
+                    // The first reading for a name has nothing to compare with, so it only stores
+                    // the baseline and reports 0; a real value appears from the next call on.
+                    processCpuUsage[processName] = new CpuUsageInfo
                     {
                         LastUpdateTime = now,
                         LastCpuTime = cpuNow
                     };
-                    
-                    // The first reading for a name has nothing to compare with, so it only stores
-                    // the baseline and reports 0; a real value appears from the next call on.
-                    processCpuUsage[processName] = usageInfo;
                     
                     // 초기 측정값 반환
                     return 0.0f;
@@ -1385,7 +1382,7 @@ namespace ProcessMonitor
                 {
                     // Only the text still held in the box is written, at most about 1000 lines
                     // after trimming.
-                    System.IO.File.WriteAllText(saveDialog.FileName, rtbLogs.Text);
+                    File.WriteAllText(saveDialog.FileName, rtbLogs.Text);
                     LogMessage(LanguageManager.Instance.GetString("logs_saved_success", saveDialog.FileName), LogType.Success);
                 }
                 catch (Exception ex)

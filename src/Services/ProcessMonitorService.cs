@@ -93,12 +93,12 @@ namespace ProcessMonitor.Services
             }
         }
 
-        public void CheckProcessPath(ProcessMonitor.Models.ServerProcess process, string actualPath)
+        public void CheckProcessPath(ServerProcess process, string actualPath)
         {
-            OnProcessPathMismatch(new ProcessMonitor.Models.ProcessPathMismatchEventArgs(process, actualPath));
+            OnProcessPathMismatch(new ProcessPathMismatchEventArgs(process, actualPath));
         }
 
-        public event EventHandler<ProcessMonitor.Models.ProcessPathMismatchEventArgs> ProcessPathMismatch;
+        public event EventHandler<ProcessPathMismatchEventArgs> ProcessPathMismatch;
 
         /// <summary>
         /// Runs once per configured process in each pass (a tick or StartMonitoring). Order matters:
@@ -143,7 +143,7 @@ namespace ProcessMonitor.Services
                     if (pathMismatch && !string.IsNullOrEmpty(actualPath))
                     {
                         // Notify UI about path mismatch
-                        OnProcessPathMismatch(new ProcessMonitor.Models.ProcessPathMismatchEventArgs(process, actualPath));
+                        OnProcessPathMismatch(new ProcessPathMismatchEventArgs(process, actualPath));
                     }
                 }
                 catch (Exception ex)
@@ -205,7 +205,7 @@ namespace ProcessMonitor.Services
             }
         }
 
-        protected virtual void OnProcessPathMismatch(ProcessMonitor.Models.ProcessPathMismatchEventArgs e)
+        protected virtual void OnProcessPathMismatch(ProcessPathMismatchEventArgs e)
         {
             ProcessPathMismatch?.Invoke(this, e);
         }
@@ -351,7 +351,7 @@ namespace ProcessMonitor.Services
                     psi.WindowStyle = ProcessWindowStyle.Minimized;
                 }
 
-                var proc = System.Diagnostics.Process.Start(psi);
+                var proc = Process.Start(psi);
 
                 if (proc != null)
                 {
@@ -370,7 +370,7 @@ namespace ProcessMonitor.Services
                         // Blocks the calling thread for the whole wait, which is the timer thread
                         // during automatic restarts or the caller's thread for StartProcess. For
                         // example, 10 seconds sleeps 10000 ms before the path check.
-                        System.Threading.Thread.Sleep(process.AdminWaitSeconds * 1000);
+                        Thread.Sleep(process.AdminWaitSeconds * 1000);
                     }
 
                     // 실행 후 경로 확인
@@ -382,7 +382,7 @@ namespace ProcessMonitor.Services
                         var actualPath = proc.MainModule.FileName;
                         if (!string.Equals(actualPath, process.ExecutablePath, StringComparison.OrdinalIgnoreCase))
                         {
-                            OnProcessPathMismatch(new ProcessMonitor.Models.ProcessPathMismatchEventArgs(process, actualPath));
+                            OnProcessPathMismatch(new ProcessPathMismatchEventArgs(process, actualPath));
                         }
                     }
                     catch (Exception ex)
