@@ -994,7 +994,7 @@ namespace ProcessMonitor
         }
 
         // 전체 경로 찾기 도우미 메서드
-        private string GetFullExePath(string exePath)
+        private string GetFullExePath(string exeName)
         {
             try
             {
@@ -1015,7 +1015,7 @@ namespace ProcessMonitor
                         {
                             try
                             {
-                                string fullPath = Path.Combine(dir, exePath);
+                                string fullPath = Path.Combine(dir, exeName);
                                 // Names without .exe get it added. Example: combining notepad with
                                 // C:\Windows gives C:\Windows\notepad.exe.
                                 if (!fullPath.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
